@@ -222,9 +222,12 @@ namespace DMS_v2
 
         private void clearReferral()
         {
-            radRefHospen.Checked = true;
-            // SelectedIndex 0 needs at least one department in the list; an empty list throws.
-            referTOHOSPENDEPT.SelectedIndex = 0;
+            radRefRendatix.Checked = true;
+            // SelectedIndex 0 needs at least one department in the list, so it is set only then.
+            if (referTOHOSPENDEPT.Items.Count > 0)
+            {
+                referTOHOSPENDEPT.SelectedIndex = 0;
+            }
             referTODEPT.Text = "";
             referTOHOSPITAL.Text = "";
             referCONTENTS.Text = "";
@@ -732,6 +735,227 @@ namespace DMS_v2
 
 
 
+        }
+
+        /// <summary>
+        /// Returns one section of a panel's guide, its lines joined, or "" when it has none.
+        /// </summary>
+        private string getPanelGuide(string panelcode, string section)
+        {
+            string guide = "";
+            using (MySqlConnection conn_mysql_medn = new MySqlConnection(conn_MEDN))
+            {
+                using (MySqlCommand cmd_mysql = conn_mysql_medn.CreateCommand())
+                {
+                    conn_mysql_medn.Open();
+                    cmd_mysql.CommandText = "SELECT DESCRIPTION FROM PANEL_GUIDE WHERE PANEL_CODE = @panelcode AND SECTION = @section ORDER BY PANEL_GUIDE_ID";
+                    cmd_mysql.Parameters.AddWithValue("@panelcode", panelcode);
+                    cmd_mysql.Parameters.AddWithValue("@section", section);
+                    using (MySqlDataReader reader = cmd_mysql.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            guide += reader["DESCRIPTION"].ToString() + "\r\n";
+                        }
+                    }
+                }
+            }
+            return guide.TrimEnd();
+        }
+
+        private void BtnSelectPatientClick(object sender, EventArgs e)
+        {
+            if (gridQueue.CurrentRow != null)
+            {
+                selectPatient(((queue)gridQueue.CurrentRow.DataBoundItem).REGISTRATION_ID);
+            }
+        }
+
+        private void BtnShowPrevConsClick(object sender, EventArgs e)
+        {
+            if (gridPrevBill.CurrentRow != null)
+            {
+                // The history lists archive and live visits, so a bill not in the archive is
+                // looked up in the live database.
+                bill b = (bill)gridPrevBill.CurrentRow.DataBoundItem;
+                if (!showPrevCons(b.BILL_REG_NO, b.CLINIC_CODE, "MEDINETXDB_BACKUP"))
+                {
+                    showPrevCons(b.BILL_REG_NO, b.CLINIC_CODE, "MEDINETXDB");
+                }
+            }
+        }
+
+        private void BtnPanelDetailClick(object sender, EventArgs e)
+        {
+            showPanel(panelCode.Text);
+            ctlPatientDetails.SelectedTab = tabPanel;
+        }
+
+        private void BtnSaveInfoClick(object sender, EventArgs e)
+        {
+            try
+            {
+                using (MySqlConnection conn_mysql_medn = new MySqlConnection(conn_MEDN))
+                {
+                    MySqlCommand cmd_mysql = conn_mysql_medn.CreateCommand();
+                    conn_mysql_medn.Open();
+                    cmd_mysql.CommandText = "UPDATE PATIENT SET HOME_ADDRESS = @address, HOME_ADDRESS2 = @address2, CITY = @city, POSTCODE = @postcode, "
+                                + " STATE = @state, COUNTRY = @country, HOME_PHONE = @homephone, MOBILE_PHONE = @mobilephone, NATIONALITY = @nationality, "
+                                + " ALLERGY = @allergy, REMARKS = @remarks, UPDATE_DATETIME = NOW(), UPDATE_STAFFID = @staffid "
+                                + " WHERE PATREGNO = @patregno";
+                    cmd_mysql.Parameters.AddWithValue("@address", patientHOMEADDRESS.Text);
+                    cmd_mysql.Parameters.AddWithValue("@address2", patientHOMEADDRESS2.Text);
+                    cmd_mysql.Parameters.AddWithValue("@city", patientCITY.Text);
+                    cmd_mysql.Parameters.AddWithValue("@postcode", patientPOSTCODE.Text);
+                    cmd_mysql.Parameters.AddWithValue("@state", patientSTATE.Text);
+                    cmd_mysql.Parameters.AddWithValue("@country", getCountry(patientCOUNTRY));
+                    cmd_mysql.Parameters.AddWithValue("@homephone", patientHOMEPHONE.Text);
+                    cmd_mysql.Parameters.AddWithValue("@mobilephone", patientMOBILEPHONE.Text);
+                    cmd_mysql.Parameters.AddWithValue("@nationality", getCountry(patientNATIONALITY));
+                    cmd_mysql.Parameters.AddWithValue("@allergy", patientALLERGIES.Text);
+                    cmd_mysql.Parameters.AddWithValue("@remarks", patientREMARKS.Text);
+                    cmd_mysql.Parameters.AddWithValue("@staffid", currDoctorID.Text);
+                    cmd_mysql.Parameters.AddWithValue("@patregno", patientPATREGNO.Text);
+                    if (cmd_mysql.ExecuteNonQuery() > 0)
+                    {
+                        patientUPDATEDATE.Text = DateTime.Now.ToString("dd/MM/yyyy");
+                        showMessage("Patient info saved [ " + patientPATREGNO.Text + " ].");
+                    }
+                }
+            }
+            catch
+            {
+                showMessage(strDBConnectError);
+            }
+        }
+
+        private void BtnUpdateDiagnosisClick(object sender, EventArgs e)
+        {
+            try
+            {
+                using (MySqlConnection conn_mysql_medn = new MySqlConnection(conn_MEDN))
+                {
+                    MySqlCommand cmd_mysql = conn_mysql_medn.CreateCommand();
+                    conn_mysql_medn.Open();
+                    cmd_mysql.CommandText = "UPDATE CONSULTATION SET DIAGNOSIS = @diagnosis, DOCTOR_NAME = @doctor_name WHERE REGISTRATION_ID = @reg_id";
+                    cmd_mysql.Parameters.AddWithValue("@diagnosis", consDIAGNOSIS.Text);
+                    cmd_mysql.Parameters.AddWithValue("@doctor_name", currDoctorName.Text);
+                    cmd_mysql.Parameters.AddWithValue("@reg_id", REGISTRATION_ID.Text);
+                    if (cmd_mysql.ExecuteNonQuery() == 0)
+                    {
+                        // selectPatient allows the update before any consultation row exists.
+                        cmd_mysql.CommandText = "INSERT INTO CONSULTATION(REGISTRATION_ID, DOCTOR_NAME, DIAGNOSIS) VALUES(@reg_id, @doctor_name, @diagnosis)";
+                        cmd_mysql.ExecuteNonQuery();
+                    }
+                    patientDOCTOR_NAME.Text = currDoctorName.Text;
+                    showMessage("Diagnosis updated [ Reg ID : " + REGISTRATION_ID.Text + " ].");
+                }
+            }
+            catch
+            {
+                showMessage(strDBConnectError);
+            }
+        }
+
+        private void BtnGetAgeClick(object sender, EventArgs e)
+        {
+            try
+            {
+                // The NRIC begins with the date of birth as YYMMDD; a year past this one is of
+                // the last century.
+                int yy = int.Parse(patientID.Text.Substring(0, 2));
+                int year = (2000 + yy > DateTime.Today.Year) ? 1900 + yy : 2000 + yy;
+                DateTime dob = new DateTime(year, int.Parse(patientID.Text.Substring(2, 2)), int.Parse(patientID.Text.Substring(4, 2)));
+                int age = DateTime.Today.Year - dob.Year;
+                if (dob > DateTime.Today.AddYears(-age))
+                {
+                    age--;
+                }
+                patientDOB.Text = dob.ToString("dd/MM/yyyy");
+                patientAGE.Text = age + " years";
+                patientDOB2.Text = patientDOB.Text;
+                patientAGE2.Text = patientAGE.Text;
+            }
+            catch
+            {
+                showMessage("No date of birth in " + patientID.Text + ".");
+            }
+        }
+
+        private void BtnCallClick(object sender, EventArgs e)
+        {
+            frontDisplay.callPatient(patientNAME.Text, currDoctorName.Text);
+            showMessage("Calling " + patientNAME.Text + "..");
+        }
+
+        //===============================================
+        //	REFERRAL LETTER
+        //===============================================
+
+        /// <summary>
+        /// Enables the Rendatix department and doctor lists, or the other hospital's fields.
+        /// </summary>
+        private void toggleReferral(bool rendatix)
+        {
+            grpRendatix.Enabled = rendatix;
+            grpOtherHosp.Enabled = !rendatix;
+        }
+
+        private void RadRefRendatixCheckedChanged(object sender, EventArgs e)
+        {
+            toggleReferral(radRefRendatix.Checked);
+        }
+
+        private void ReferTOHOSPENDEPTSelectedIndexChanged(object sender, EventArgs e)
+        {
+            updateDoctorList();
+        }
+
+        private void BtnPreviewLetterClick(object sender, EventArgs e)
+        {
+            PrintPreviewDialog preview = new PrintPreviewDialog();
+            preview.Document = printDoc;
+            preview.ShowDialog();
+        }
+
+        private void BtnPrintLetterClick(object sender, EventArgs e)
+        {
+            try
+            {
+                printDoc.Print();
+                referralPrintStatus.Text = "Letter sent to printer " + printDoc.PrinterSettings.PrinterName + ".";
+            }
+            catch (Exception ex)
+            {
+                referralPrintStatus.Text = "Printing failed : " + ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Draws the referral letter in the area that referralTextLeft, Top, Width and Height give,
+        /// in hundredths of an inch.
+        /// </summary>
+        private void printDoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            referFROMNAME.Text = currDoctorName.Text + " (MMC No : " + currDoctorMMC.Text + ")\n" + clinicName.Text;
+            string to;
+            if (radRefRendatix.Checked)
+            {
+                to = referTOHOSPENDOCTOR.Text + "\n" + referTOHOSPENDEPT.Text + "\nRendatix";
+            }
+            else
+            {
+                to = referTODEPT.Text + "\n" + referTOHOSPITAL.Text;
+            }
+            string letter = DateTime.Now.ToString("d MMMM yyyy") + "\n\nTo :\n" + to
+                            + "\n\nRe : " + patientNAME.Text + "\n" + lblID.Text + " " + patientID.Text + "\nAge : " + patientAGE.Text
+                            + "\n\n" + referCONTENTS.Text + "\n\nFrom :\n" + referFROMNAME.Text;
+            RectangleF area = new RectangleF(float.Parse(referralTextLeft.Text), float.Parse(referralTextTop.Text),
+                                             float.Parse(referralTextWidth.Text), float.Parse(referralTextHeight.Text));
+            using (Font font = new Font("Arial", 11))
+            {
+                e.Graphics.DrawString(letter, font, Brushes.Black, area);
+            }
         }
     }
 }

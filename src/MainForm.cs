@@ -12,6 +12,7 @@ using System.IO.Ports;
 using System.Net.Mail;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
+using System.Configuration;
 
 namespace DMS_v2
 {
@@ -231,9 +232,9 @@ namespace DMS_v2
 		System.Drawing.Printing.PageSettings pgSettings = new System.Drawing.Printing.PageSettings();
 		System.Drawing.Printing.PrinterSettings prtSettings = new System.Drawing.Printing.PrinterSettings();
 
-		string conn_ALRAZO = "SERVER=203.0.113.10;pooling=false;DATABASE=ALRAZO;UID=<db_user>;PASSWORD=<db_password>;";
-		string conn_MEDN = "SERVER=203.0.113.10;pooling=false;DATABASE=CALVOTORXDB;UID=<db_user>;PASSWORD=<db_password>;";
-		string conn_TORBENO = "SERVER=203.0.113.10;pooling=false;DATABASE=TORBENO;UID=<db_user>;PASSWORD=<db_password>;";
+		string conn_ALRAZO = ConfigurationManager.ConnectionStrings["ALRAZO"].ConnectionString;
+		string conn_MEDN = ConfigurationManager.ConnectionStrings["MEDN"].ConnectionString;
+		string conn_TORBENO = ConfigurationManager.ConnectionStrings["TORBENO"].ConnectionString;
 
 		string strDBConnectError = "Error connecting database. Please check internet connection.";
 		/// <summary>
@@ -246,6 +247,11 @@ namespace DMS_v2
 		{
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			InitializeComponent();
+			// Mono builds a grid's bound columns only once the grid has a window handle, and a grid
+			// on a tab page not yet shown has none; showBill and showBillItem hide those columns.
+			foreach (DataGridView grid in new DataGridView[] { gridCurrBillItem, gridPrevBill, gridPrevBillItem }) {
+				grid.Handle.ToString();
+			}
 			// The print handler is attached before any print can be started.
 			printDoc.PrintPage +=
 				new System.Drawing.Printing.PrintPageEventHandler(printDoc_PrintPage);
@@ -508,12 +514,13 @@ namespace DMS_v2
 													debugSQL.Text = command.CommandText;
 												}	
 													rosterBegin.Text = reader["ROSTER_DATE_BEGIN"].ToString();
-													// UNIX_TIMESTAMP returns seconds. If it comes back
-													// NULL, int.Parse throws and the inner catch leaves
+													// UNIX_TIMESTAMP returns seconds, as a decimal with
+													// six places on MariaDB. If it comes back NULL,
+													// Convert.ToInt32 throws and the inner catch leaves
 													// the roster labels partly filled.
-													int time_from_unix = int.Parse(reader["TIME_FROM_UNIX"].ToString());
-													int time_until_unix_1 = int.Parse(reader["TIME_UNTIL_UNIX_1"].ToString());
-													int time_until_unix_2 = int.Parse(reader["TIME_UNTIL_UNIX_2"].ToString());
+													int time_from_unix = Convert.ToInt32(reader["TIME_FROM_UNIX"]);
+													int time_until_unix_1 = Convert.ToInt32(reader["TIME_UNTIL_UNIX_1"]);
+													int time_until_unix_2 = Convert.ToInt32(reader["TIME_UNTIL_UNIX_2"]);
 													double duration = 0;
 													string doctorid_test = reader["DOCTOR_ID"].ToString();
 												
@@ -525,15 +532,14 @@ namespace DMS_v2
 													// 28800 / 3600 shows 8 hrs.
 													if(time_until_unix_1 < time_from_unix) {
 														rosterEnd.Text = reader["ROSTER_DATE_END_2"].ToString();
-														// Integer division by 3600 gives whole hours; any
-														// remaining minutes are dropped before the result
-														// reaches the double.
-														duration =  ( time_until_unix_2 - time_from_unix ) / 3600;
+														// Dividing by 3600.0 keeps the minutes as a
+														// fraction of an hour.
+														duration =  ( time_until_unix_2 - time_from_unix ) / 3600.0;
 													}
 													else 
 													{
 														rosterEnd.Text = reader["ROSTER_DATE_END_1"].ToString();
-														duration =  ( time_until_unix_1 - time_from_unix ) / 3600 ;
+														duration =  ( time_until_unix_1 - time_from_unix ) / 3600.0 ;
 													}
 													
 													rosterDuration.Text = duration.ToString() + " hrs";	
@@ -565,10 +571,12 @@ namespace DMS_v2
 					//update global log
 					WebClient wc = new WebClient();
 					// The whole response body is stored as the login IP address. If this request
-					// fails, the outer catch skips the log insert.
-					Stream strm = wc.OpenRead("http://ip.example/ip.php");
+					// fails, the outer catch skips the log insert. The reader is closed so that the
+					// connection is freed for the next sign-in or sign-out.
+					Stream strm = wc.OpenRead(ConfigurationManager.AppSettings["IpAddressUrl"]);
 					StreamReader sr = new StreamReader(strm);
 					String line = sr.ReadToEnd();
+					sr.Close();
 					
 					// These parameters are added to the command that already holds @slotid, so the
 					// INSERT sees all seven.
@@ -672,6 +680,180 @@ namespace DMS_v2
 			debugSQL.Text = gridQueue.RowCount.ToString();
 			}
 			
+		}
+		
+		//===============================================
+		//	SIGN IN AND SIGN OUT
+		//===============================================
+		
+		DateTime signInTime;
+		
+		void BtnLoginClick(object sender, EventArgs e)
+		{
+			bool isfound = false;
+			try
+			{
+				using (MySqlConnection conn = new MySqlConnection(conn_ALRAZO)) 
+				{
+					MySqlCommand command = conn.CreateCommand();
+					conn.Open();
+					command.CommandText = "SELECT DOCTOR_ID, NAME, EMAIL, MMC_NO, APC_NO FROM DOCTOR WHERE USERNAME = @username AND PASSWORD = MD5(@password)";
+					command.Parameters.AddWithValue("@username", txtAlrazoUser.Text);
+					command.Parameters.AddWithValue("@password", txtAlrazoPass.Text);
+					using (MySqlDataReader reader = command.ExecuteReader()) 
+					{
+						if(!reader.Read()) {
+							showMessage("Wrong user name or password.");
+							return;
+						}
+						currDoctorID.Text = reader["DOCTOR_ID"].ToString();
+						currDoctorName.Text = reader["NAME"].ToString();
+						currDoctorEmail.Text = reader["EMAIL"].ToString();
+						currDoctorMMC.Text = reader["MMC_NO"].ToString();
+						currDoctorAPC.Text = reader["APC_NO"].ToString();
+					}
+					
+					// Today's earliest roster slot, with its clinic. A slot not yet signed in to
+					// gets its first sign-in stamped now by recordDoctorLog.
+					command.CommandText = "SELECT ROSTER_FINAL.ROSTER_FINAL_ID, ROSTER_FINAL.CALVOTOR_CLINIC_CODE, CLINIC.NAME, CLINIC.ADDRESS, "
+										+ "DATE_FORMAT(IFNULL(ROSTER_FINAL.FIRST_LOG_IN, NOW()),'%e %b %Y, %h:%i %p') AS FIRST_LOG_IN "
+										+ "FROM ROSTER_FINAL LEFT JOIN CALVOTORXDB.CLINIC ON CLINIC.CLINIC_CODE = ROSTER_FINAL.CALVOTOR_CLINIC_CODE "
+										+ "WHERE ROSTER_FINAL.DOCTOR_ID = @doctorid AND ROSTER_FINAL.DATE = CURDATE() ORDER BY ROSTER_FINAL.TIME_FROM LIMIT 1";
+					command.Parameters.AddWithValue("@doctorid", currDoctorID.Text);
+					using (MySqlDataReader reader = command.ExecuteReader()) 
+					{
+						if(reader.Read()) {
+							txtSlotID.Text = reader["ROSTER_FINAL_ID"].ToString();
+							clinicCode.Text = reader["CALVOTOR_CLINIC_CODE"].ToString();
+							clinicName.Text = reader["NAME"].ToString();
+							clinicAddress.Text = reader["ADDRESS"].ToString();
+							txtFirstLogin.Text = reader["FIRST_LOG_IN"].ToString();
+							isfound = true;
+						} else {
+							showMessage("No roster slot for " + currDoctorName.Text + " today.");
+						}
+					}
+				}
+			}
+			catch {
+				showMessage(strDBConnectError);
+			}
+			
+			if(isfound) {
+				recordDoctorLog(txtSlotID.Text, "in");
+				signInTime = DateTime.Now;
+				txtAlrazoPass.Text = "";
+				toggleMainInterfaces(true);
+				frontDisplay.setClinic(clinicName.Text);
+				updateQueueList();
+				timeClock.Start();
+				timeUpdateQueue.Start();
+				showMessage("Signed in : " + currDoctorName.Text);
+			}
+		}
+		
+		void BtnLogoutClick(object sender, EventArgs e)
+		{
+			recordDoctorLog(txtSlotID.Text, "out");
+			txtLastLogout.Text = DateTime.Now.ToString("d MMM yyyy, hh:mm tt");
+			timeClock.Stop();
+			timeUpdateQueue.Stop();
+			clearAll();
+			toggleMainInterfaces(false);
+			showMessage("Signed out.");
+		}
+		
+		void TimeClockTick(object sender, EventArgs e)
+		{
+			txtCurrentTime.Text = DateTime.Now.ToString("hh:mm:ss tt");
+			TimeSpan worked = DateTime.Now - signInTime;
+			txtWorkDuration.Text = (int)worked.TotalHours + " hrs " + worked.Minutes + " min";
+		}
+		
+		void TimeUpdateQueueTick(object sender, EventArgs e)
+		{
+			updateQueueList();
+		}
+		
+		void BtnRefreshPatListClick(object sender, EventArgs e)
+		{
+			updateQueueList();
+		}
+		
+		//===============================================
+		//	SCREEN
+		//===============================================
+		
+		/// <summary>
+		/// Clears the signed-in doctor, the clinic, the queue and the selected patient. The last
+		/// sign-out time stays.
+		/// </summary>
+		void clearAll()
+		{
+			Label[] labels = { currDoctorID, currDoctorName, currDoctorEmail, currDoctorMMC, currDoctorAPC, clinicCode, clinicName, clinicAddress,
+				txtSlotID, rosterBegin, rosterEnd, rosterDuration, txtFirstLogin, txtCurrentTime, txtWorkDuration, REGISTRATION_ID };
+			foreach(Label label in labels) {
+				label.Text = "";
+			}
+			txtAlrazoPass.Text = "";
+			gridQueue.DataSource = null;
+			ctlPatientDetails.Visible = false;
+			btnCall.Enabled = false;
+		}
+		
+		/// <summary>
+		/// Shows the main panels and hides the login box, or the other way round.
+		/// </summary>
+		void toggleMainInterfaces(bool visible)
+		{
+			ctlDocDetails.Visible = visible;
+			ctlClinicDetails.Visible = visible;
+			ctlDateTime.Visible = visible;
+			ctlQueueList.Visible = visible;
+			ctlLoginBox.Visible = !visible;
+		}
+		
+		void openFrontDisplay()
+		{
+			frontDisplay = new FrontDisplay();
+			frontDisplay.Show();
+			frontDisplayVisible = true;
+		}
+		
+		/// <summary>
+		/// Lists the active doctors of the Rendatix department selected in referTOHOSPENDEPT.
+		/// </summary>
+		void updateDoctorList()
+		{
+			referTOHOSPENDOCTOR.Items.Clear();
+			record _dept = referTOHOSPENDEPT.SelectedItem as record;
+			if(_dept == null) {
+				return;
+			}
+			try
+			{
+				using (MySqlConnection conn = new MySqlConnection(conn_MEDN)) 
+				{
+					using (MySqlCommand command = conn.CreateCommand())
+					{
+						conn.Open();
+						command.CommandText = "SELECT DOCTOR_ID, NAME FROM HOSPITAL_DOCTOR WHERE HOSPITAL_DEPT_ID = @deptid AND ACTIVE_STATUS = 'T' ORDER BY NAME";
+						command.Parameters.AddWithValue("@deptid", _dept.CODE);
+						using (MySqlDataReader r = command.ExecuteReader())
+						{
+							while (r.Read())
+							{
+								referTOHOSPENDOCTOR.Items.Add(new record(r["NAME"].ToString(), r["DOCTOR_ID"].ToString()));
+							}
+						}
+					}
+				}
+			}
+			catch {
+			}
+			if(referTOHOSPENDOCTOR.Items.Count > 0) {
+				referTOHOSPENDOCTOR.SelectedIndex = 0;
+			}
 		}
 
 	}
