@@ -4,7 +4,7 @@
 # address stand-in (stubs/ip_server.py on port 8088). Then builds the program and its tests.
 set -e
 cd "$(dirname "$0")"
-PACKAGES="mono-devel libgdiplus mariadb-server xvfb cups printer-driver-cups-pdf poppler-utils"
+PACKAGES="mono-devel libgdiplus mariadb-server xvfb xauth cups printer-driver-cups-pdf poppler-utils"
 if ! dpkg -s $PACKAGES >/dev/null 2>&1; then
 	apt-get update
 	DEBIAN_FRONTEND=noninteractive apt-get install -y $PACKAGES
