@@ -38,41 +38,27 @@ namespace DMS_v2
 			this.lblPatient = new System.Windows.Forms.Label();
 			this.lblDoctor = new System.Windows.Forms.Label();
 			this.SuspendLayout();
-			// 
 			// lblClinic
-			// 
 			this.lblClinic.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold);
 			this.lblClinic.Location = new System.Drawing.Point(12, 9);
-			this.lblClinic.Name = "lblClinic";
 			this.lblClinic.Size = new System.Drawing.Size(560, 40);
 			this.lblClinic.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			// 
 			// lblCalled
-			// 
 			this.lblCalled.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
 			this.lblCalled.Location = new System.Drawing.Point(12, 70);
-			this.lblCalled.Name = "lblCalled";
 			this.lblCalled.Size = new System.Drawing.Size(560, 30);
 			this.lblCalled.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			// 
 			// lblPatient
-			// 
 			this.lblPatient.Font = new System.Drawing.Font("Microsoft Sans Serif", 24F, System.Drawing.FontStyle.Bold);
 			this.lblPatient.Location = new System.Drawing.Point(12, 105);
-			this.lblPatient.Name = "lblPatient";
 			this.lblPatient.Size = new System.Drawing.Size(560, 50);
 			this.lblPatient.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			// 
 			// lblDoctor
-			// 
 			this.lblDoctor.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
 			this.lblDoctor.Location = new System.Drawing.Point(12, 165);
-			this.lblDoctor.Name = "lblDoctor";
 			this.lblDoctor.Size = new System.Drawing.Size(560, 30);
 			this.lblDoctor.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			// 
 			// FrontDisplay
-			// 
 			this.ClientSize = new System.Drawing.Size(584, 211);
 			this.Controls.Add(this.lblClinic);
 			this.Controls.Add(this.lblCalled);

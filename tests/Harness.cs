@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Reflection;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -15,10 +16,12 @@ namespace DMS_v2.Tests
 	public class Harness : IDisposable
 	{
 		public MainForm Form;
+		// The program's own MEDN setting: tests/Tests.csproj takes App.config as its config.
+		static readonly string Connection = ConfigurationManager.ConnectionStrings["MEDN"].ConnectionString;
 
 		public static void Sql(string sql, params object[] values)
 		{
-			using (MySqlConnection conn = new MySqlConnection("SERVER=127.0.0.1;DATABASE=CALVOTORXDB;UID=dms;PASSWORD=dms;")) {
+			using (MySqlConnection conn = new MySqlConnection(Connection)) {
 				conn.Open();
 				MySqlCommand command = new MySqlCommand(sql, conn);
 				for (int i = 0; i < values.Length; i++)
@@ -29,7 +32,7 @@ namespace DMS_v2.Tests
 
 		public static string Value(string sql)
 		{
-			using (MySqlConnection conn = new MySqlConnection("SERVER=127.0.0.1;DATABASE=CALVOTORXDB;UID=dms;PASSWORD=dms;")) {
+			using (MySqlConnection conn = new MySqlConnection(Connection)) {
 				conn.Open();
 				return Convert.ToString(new MySqlCommand(sql, conn).ExecuteScalar());
 			}
