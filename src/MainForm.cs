@@ -272,8 +272,8 @@ namespace DMS_v2
 		
 		void fillComboBox() 
 		{
-			// Any database error is swallowed, and the combo boxes may stay empty. The department
-			// selection and updateDoctorList still run afterwards.
+			// A database error is shown in the messages, and the combo boxes may stay empty. The
+			// department selection and updateDoctorList still run afterwards.
 			try
 			{
 				//Connect database
@@ -338,6 +338,7 @@ namespace DMS_v2
 				}
 			}
 			catch {
+				showMessage(strDBConnectError);
 			}
 			
 			//END OF REFER TO DOCTOR -> RENDATIX
@@ -374,6 +375,7 @@ namespace DMS_v2
 		public System.Drawing.Image DownloadImage(string _URL)
 		{
 			System.Drawing.Image _tmpImage = null;
+			System.Net.WebResponse _WebResponse = null;
 
 			try
 			{
@@ -390,13 +392,16 @@ namespace DMS_v2
 				_HttpWebRequest.Timeout = 20000;
 
 				// Request response:
-				System.Net.WebResponse _WebResponse = _HttpWebRequest.GetResponse ();
+				_WebResponse = _HttpWebRequest.GetResponse ();
 
 				// Open data stream:
 				System.IO.Stream _WebStream = _WebResponse.GetResponseStream ();
 
-				// convert webstream to image
-				_tmpImage = System.Drawing.Image.FromStream(_WebStream);
+				// convert webstream to image. The image reads its stream for as long as it lives, so it
+				// gets a copy in memory that stays open after the response is closed.
+				System.IO.MemoryStream _ImageStream = new System.IO.MemoryStream();
+				_WebStream.CopyTo(_ImageStream);
+				_tmpImage = System.Drawing.Image.FromStream(_ImageStream);
 
 				// Cleanup
 				_WebResponse.Close ();
@@ -406,6 +411,9 @@ namespace DMS_v2
 			{
 				// Error
 				Console.WriteLine ("Exception caught in process: {0}", _Exception.ToString ());
+				if (_WebResponse != null) {
+					_WebResponse.Close ();
+				}
 				return null;
 			}
 			return _tmpImage;
