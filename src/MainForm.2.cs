@@ -112,9 +112,18 @@ namespace DMS_v2
                                 lblID.Text = "Other ID :";
                                 btnGetAge.Enabled = false;
                             }
+                            else
+                            {
+                                // No ID at all: the previous patient's ID must not stay shown.
+                                patientID.Text = "";
+                                lblID.Text = "NRIC No :";
+                                btnGetAge.Enabled = false;
+                            }
 
                             patientDOB.Text = reader["DOB"].ToString();
-                            patientAGE.Text = reader["AGE"].ToString() + " years";
+                            // AGE comes in decimal years; the whole years are shown, as Get Age
+                            // shows them.
+                            patientAGE.Text = (reader["AGE"] is decimal ? decimal.Truncate((decimal)reader["AGE"]).ToString() : "") + " years";
 
                             // These second copies mirror the header fields and must be set after
                             // them.
@@ -173,6 +182,7 @@ namespace DMS_v2
             }
             catch
             {
+                showMessage(strDBConnectError);
             }
 
             // The follow-up loads run only after a row was actually read. An unknown registration
@@ -200,7 +210,6 @@ namespace DMS_v2
                 }
 
                 toggleReferral(true);
-                btnGetAge.Enabled = true;
                 btnCall.Enabled = true;
                 ctlPatientDetails.Visible = true;
                 // Opens on the first tab for each newly selected patient.
@@ -655,6 +664,8 @@ namespace DMS_v2
             }
             catch
             {
+                // The grid is emptied so that no earlier bill's items stay shown as this one's.
+                gridTarget.DataSource = null;
             }
 
             // Returns true only when at least one item row was read. A failure before the first

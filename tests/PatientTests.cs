@@ -102,6 +102,7 @@ namespace DMS_v2.Tests
 			Register(2, "P2", "", "", "X2");
 			Register(3, "P3", "", "", "X3");
 			Consult(3, "", "", "F");
+			Register(4, "P4", "", "", "");
 			Start();
 			SignIn();
 			Call("selectPatient", "1");
@@ -114,6 +115,9 @@ namespace DMS_v2.Tests
 			Call("selectPatient", "1");
 			Call("selectPatient", "3");
 			Assert.True(Get<Button>("btnUpdateDiagnosis").Enabled);
+			// A patient with no ID keeps nothing of the previous one's.
+			Call("selectPatient", "4");
+			Assert.Equal("NRIC No : ", Text("lblID2") + " " + Text("patientID2"));
 		}
 
 		[Fact]
