@@ -308,7 +308,6 @@ namespace DMS_v2
 									patientCOUNTRY.Items.Add(_country);
 									// The same country object is shared by both combo boxes.
 									patientNATIONALITY.Items.Add(_country);
-									_country = null;
 								}
 							}
 						}
@@ -330,7 +329,6 @@ namespace DMS_v2
 								{
 									record _dept = new record(r["DEPT_NAME"].ToString(), r["HOSPITAL_DEPT_ID"].ToString());
 									referTOHOSPENDEPT.Items.Add(_dept);
-									_dept = null;
 								}
 							}
 						}
@@ -530,7 +528,6 @@ namespace DMS_v2
 													int time_until_unix_1 = Convert.ToInt32(reader["TIME_UNTIL_UNIX_1"]);
 													int time_until_unix_2 = Convert.ToInt32(reader["TIME_UNTIL_UNIX_2"]);
 													double duration = 0;
-													string doctorid_test = reader["DOCTOR_ID"].ToString();
 												
 													// A shift that crosses midnight has its TIME_UNTIL
 													// earlier than TIME_FROM on the same DATE, so the
@@ -620,8 +617,6 @@ namespace DMS_v2
 		/// row is DONE once the left-joined consultation has a doctor name.
 		/// </summary>
 		void updateQueueList() {
-			int no=0;
-			int z=0;
 			
 			ArrayList ALqueue = new ArrayList();
 			try {
@@ -644,7 +639,6 @@ namespace DMS_v2
 								if(reader.HasRows) {
 									while(reader.Read()) 
 									{
-										no +=1;
 										if(reader["DOCTOR_NAME"].ToString() != "") {
 											status = "DONE";
 										} else {
@@ -658,8 +652,6 @@ namespace DMS_v2
 				                                       	reader["PATREGNO"].ToString(),
 				                                       	reader["DOCTOR_NAME"].ToString(),
 				                                       	reader["PAYMASTER_CODE"].ToString()));
-				                                       
-				                                       z=0;
 									}
 								}
 						}
@@ -669,10 +661,9 @@ namespace DMS_v2
 					gridQueue.DataSource = bs;
 						 
 					// An empty ArrayList gives the grid no item type to build columns from, so
-					// Columns[z] is only touched when rows exist. z is 0 here, so the first
-					// generated column is hidden.
+					// Columns[0], the first generated column, is only hidden when rows exist.
 					if(bs.Count > 0) {
-						gridQueue.Columns[z].Visible = false;
+						gridQueue.Columns[0].Visible = false;
 					}
 			}
 			catch {
