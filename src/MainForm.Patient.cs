@@ -71,7 +71,6 @@ namespace DMS_v2
 
                     // This shows the SQL with the @reg_id placeholder, not the value.
                     debugSQL.Text = cmd_mysql.CommandText;
-                    ArrayList items = new ArrayList();
                     MySqlDataReader reader = cmd_mysql.ExecuteReader();
                     if (reader.HasRows)
                     {
@@ -189,10 +188,9 @@ namespace DMS_v2
             // or a failed query leaves the previous screen state in place.
             if (isfound)
             {
-                string doctor_database = clinicCode.Text;
-                // The clinicCode text is passed as the clinic code filter, and the items are read
-                // from the live MEDINETXDB schema using the bill number just loaded.
-                showBillItem(consBillRegNo.Text, doctor_database, gridCurrBillItem, "MEDINETXDB");
+                // The items are read from the live MEDINETXDB schema using the bill number just
+                // loaded, with the signed-in clinic's code as the clinic code filter.
+                showBillItem(consBillRegNo.Text, clinicCode.Text, gridCurrBillItem, "MEDINETXDB");
                 showBill(patientPATREGNO.Text);
                 clearPanel();
                 clearReferral();
@@ -299,7 +297,6 @@ namespace DMS_v2
         /// </summary>
         private void showBill(string patregno)
         {
-            int iVisitCount = 0;
             int b_billregno_index = 0; int b_clinicCode_index = 0;
             string b_mc_duration; string b_mc_date_from; string b_mc_date_until;
 
@@ -347,7 +344,6 @@ namespace DMS_v2
                             {
                                 while (reader.Read())
                                 {
-                                    iVisitCount++;
                                     if (!reader.IsDBNull(reader.GetOrdinal("MC_DURATION")))
                                     {
                                         b_mc_duration = reader["MC_DURATION"].ToString() + " day";
@@ -432,7 +428,6 @@ namespace DMS_v2
 
                                 while (reader.Read())
                                 {
-                                    iVisitCount++;
                                     if (!reader.IsDBNull(reader.GetOrdinal("MC_DURATION")))
                                     {
                                         b_mc_duration = reader["MC_DURATION"].ToString() + " day";
@@ -542,7 +537,6 @@ namespace DMS_v2
                     cmd_mysql.Parameters.AddWithValue("@clinic_code", clinic_code);
                     debugSQL.Text = cmd_mysql.CommandText;
 
-                    ArrayList items = new ArrayList();
                     MySqlDataReader reader = cmd_mysql.ExecuteReader();
                     if (reader.HasRows)
                     {
